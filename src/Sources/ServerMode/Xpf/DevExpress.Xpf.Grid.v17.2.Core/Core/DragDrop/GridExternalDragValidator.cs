@@ -38,7 +38,7 @@ namespace DevExpress.Xpf.Core.DragDrop.Native {
 			}
 		}
         private bool HasReadOnlyColumns() {
-            return DataControl.ActualSortInfo.Select(x => DataControl.ColumnsCore[x.FieldName]).Where(y => y != null).Any(z => z.ReadOnly);
+            return DataControl.ActualSortInfo.Select(sortInfo => DataControl.ColumnsCore[sortInfo.FieldName]).Where(column => column != null).Any(column => column.ReadOnly);
         }
     }
 }
