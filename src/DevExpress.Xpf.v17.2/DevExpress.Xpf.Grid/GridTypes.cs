@@ -15,7 +15,7 @@ namespace DevExpress.Xpf.Grid {
 	public enum ClipboardMode { PlainText, Formatted }
 	public enum HeaderPosition { Top, SearchPanel }
 	[Flags]
-	public enum NavigatorButtonType { None = 0, MoveFirstRow = 1, MovePrevRow = 2, MoveNextRow = 4, MoveLastRow = 8, AddNewRow = 16, DeleteFocusedRow = 32, All = 63 }
+	public enum NavigatorButtonType { None = 0, MoveFirstRow = 1, MovePrevRow = 2, MoveNextRow = 4, MoveLastRow = 8, AddNewRow = 16, DeleteFocusedRow = 32, All = MoveFirstRow | MovePrevRow | MoveNextRow | MoveLastRow | AddNewRow | DeleteFocusedRow }
 	public class DataViewCommandsBase {
 	}
 	public class GridTotalSummaryData {
